@@ -1,0 +1,8 @@
+namespace Melretro.SqlAdminToolset.LinkedServerMover
+{
+    using System;
+
+    public class TaskCompleteEventArgs : EventArgs
+    {
+    }
+}
