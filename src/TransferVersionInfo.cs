@@ -1,5 +1,3 @@
-using Melretro.SqlAdminToolset.Core;
-
 namespace Melretro.SqlAdminToolset.LinkedServerMover
 {
     public enum TransferVersionInfo
