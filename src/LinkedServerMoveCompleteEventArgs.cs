@@ -1,6 +1,6 @@
 namespace Melretro.SqlAdminToolset.LinkedServerMover
 {
-    #region
+    #region Using Directives
 
     using System;
     using System.Collections.Generic;
